@@ -1,0 +1,47 @@
+using System;
+using System.Collections;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class AnimatedText : MonoBehaviour
+{
+    public Text TextArea;
+    public String[] MissionStateMent;
+
+    private int stringIndex;
+    private int CharterIndex;
+
+    void Start()
+    {
+        StartCoroutine("WaitForNextLetter");
+    }
+
+    IEnumerator WaitForNextLetter()
+    {
+        while (true)
+        {
+            // One character per 0.03 s, so 100 characters take about 3 seconds.
+            yield return new WaitForSeconds(0.03f);
+            // Uses <= so the final pass shows the whole string, because Substring(0, Length) is
+            // valid.
+            if (CharterIndex <= MissionStateMent[stringIndex].Length)
+            {
+                TextArea.text = MissionStateMent[stringIndex].Substring(0, CharterIndex);
+                CharterIndex++;
+                continue;
+            }
+        }
+    }
+
+    private IEnumerator ClearingScreen()
+    {
+        yield return new WaitForSeconds(5f);
+
+        this.gameObject.SetActive(false);
+
+    }
+    void Update()
+    {
+
+    }
+}

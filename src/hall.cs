@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class hall : MonoBehaviour
+{
+    public GameObject Road_mat;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+     private void OnTriggerEnter(Collider other)
+    {
+        if(other.gameObject.tag == "Player")
+        {
+
+            // Shows Road_mat half a second after entry. Each entry schedules another call, and the
+            // call only activates the object.
+            Invoke("road", 0.5f);  
+            
+            
+            
+        }
+    }
+
+    void road()
+    {
+        Road_mat.SetActive(true);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}

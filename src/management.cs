@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class management : MonoBehaviour {
+
+
+
+	public GameObject BoostShow;
+
+	public management(){
+	}
+
+	/// <summary>
+	/// Overwrites the current velocity rather than adding to it. The body moves at 50 units per
+	/// second along its forward axis, whatever speed it had before.
+	/// </summary>
+	public void  Boost () {
+		BoostShow.SetActive (true);
+		gameObject.GetComponent<Rigidbody> ().velocity = transform.forward * 50f;
+		// Each call schedules its own 5-second hide, so a second boost within 5 seconds is hidden
+		// by the first call's timer.
+		Invoke ("func", 5f);
+	}
+	void func () {
+		BoostShow.SetActive (false);
+	}
+}
