@@ -35,7 +35,7 @@ public class manage : MonoBehaviour {
 	public bool IsStarted,timestart;
 
 
-	void start(){
+	void Start(){
 
 		Admob.Instance().removeNativeBanner("Native2"); 
 		Admob.Instance().removeNativeBanner("Native3"); 
