@@ -7,7 +7,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -166,7 +165,14 @@ namespace UnityEngine
             var m = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             if (m == null) return null;
             try { return m.Invoke(target, m.GetParameters().Length == 0 ? null : args); }
-            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            catch (TargetInvocationException e) { return Logged(e.InnerException); }
+        }
+
+        /// <summary>As in Unity, a script's exception is logged and the frame goes on.</summary>
+        static object Logged(Exception e)
+        {
+            Console.WriteLine(e);
+            return null;
         }
 
         internal static void Enable(Component c)
@@ -181,7 +187,15 @@ namespace UnityEngine
 
         internal static void Step(MonoBehaviour owner, IEnumerator routine)
         {
-            if (!routine.MoveNext()) return;
+            try
+            {
+                if (routine == null || !routine.MoveNext()) return;
+            }
+            catch (Exception e)
+            {
+                Logged(e);
+                return;
+            }
             var wait = routine.Current as WaitForSeconds;
             coroutines.Add(new Later { owner = owner, routine = routine, due = clock + (wait == null ? 0 : wait.seconds), frame = frame });
         }
