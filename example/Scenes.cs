@@ -1,7 +1,7 @@
 // The host's part of the two scenes that the scripts load by name: what Unity's scene files and build
 // settings would hold. The references that the scripts share point at the same object; every other
-// inspector reference is a blank placeholder (the art is missing): an inactive object, or a component on
-// an object of its own, a canvas disabled until a script shows it.
+// inspector reference to an object or an engine component is a blank placeholder (the art is missing): an
+// inactive object, or a component on an object of its own, a canvas disabled until a script shows it.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -80,7 +80,7 @@ public static class Scenes
             new GameObject(zone) { tag = zone }.AddComponent<BoxCollider>().isTrigger = true;
     }
 
-    /// <summary>Gives each inspector reference of the script that is still empty a placeholder.</summary>
+    /// <summary>Gives each empty reference of the script to an object or engine component a placeholder.</summary>
     public static T Wire<T>(T script) where T : Component
     {
         foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
@@ -93,7 +93,7 @@ public static class Scenes
                 if (!lengths.TryGetValue(field.Name, out length)) length = 5;
                 field.SetValue(script, Enumerable.Range(0, length).Select(i => Placeholder(field.Name + "[" + i + "]")).ToArray());
             }
-            else if (typeof(Component).IsAssignableFrom(field.FieldType))
+            else if (typeof(Component).IsAssignableFrom(field.FieldType) && !typeof(MonoBehaviour).IsAssignableFrom(field.FieldType))
             {
                 var holder = new GameObject(field.Name);
                 var component = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(field.FieldType).Invoke(holder, null);

@@ -16,12 +16,12 @@ public abstract class GameTest
 
     protected GameTest()
     {
+        Input.SetKey(KeyCode.Escape, false);
+        Load("empty");
         PlayerPrefs.DeleteAll();
         Time.timeScale = 1;
         AudioListener.volume = 1;
         PauseSetting.levelbool = false;
-        Input.SetKey(KeyCode.Escape, false);
-        Load("empty");
     }
 
     /// <summary>Loads the scene at the end of a frame, then runs the frame that starts its scripts.</summary>
