@@ -202,12 +202,12 @@ namespace UnityEngine
 
         static IEnumerable<MonoBehaviour> Live()
         {
-            return objects.ToArray().Where(g => g.activeInHierarchy).SelectMany(g => g.components.ToArray()).OfType<MonoBehaviour>().Where(b => b.enabled);
+            return objects.ToArray().SelectMany(g => g.components.ToArray()).OfType<MonoBehaviour>().Where(b => b.enabled && b.gameObject.activeInHierarchy);
         }
 
         static void Each(string message)
         {
-            foreach (var b in Live()) if (b.started && b.gameObject.activeInHierarchy) Call(b, message);
+            foreach (var b in Live()) if (b.started) Call(b, message);
         }
 
         internal static bool RunFrame(float seconds)
