@@ -32,12 +32,7 @@ static class Program
         {
             var zone = GameObject.FindWithTag("lvl1" + stage).GetComponent<Collider>();
             point.gameObject.SendMessage("OnTriggerEnter", zone);
-            for (int frame = 0; frame < 60; frame++)
-            {
-                point.gameObject.SendMessage("OnTriggerStay", zone);
-                Application.RunFrame(0.1f);
-            }
-            point.gameObject.SendMessage("OnTriggerStay", zone);
+            Scenes.Stay(point.gameObject, zone, 6);
             Show("Stand still in stop zone lvl1" + stage + " for six seconds");
             stages[stage - 1]();
             point.gameObject.SendMessage("OnTriggerExit", zone);

@@ -38,6 +38,17 @@ public static class Scenes
         for (float t = 0; t < seconds - 0.01f; t += 0.1f) Application.RunFrame(0.1f);
     }
 
+    /// <summary>Plays physics for a body standing in a trigger: a stay each frame, for that long, as long
+    /// as the trigger is active.</summary>
+    public static void Stay(GameObject body, Collider trigger, float seconds)
+    {
+        for (float t = 0; t <= seconds; t += 0.1f)
+        {
+            if (trigger.gameObject.activeSelf) body.SendMessage("OnTriggerStay", trigger);
+            Application.RunFrame(0.1f);
+        }
+    }
+
     static void PlayScreenScene()
     {
         made.Clear();

@@ -13,12 +13,7 @@ public class ArmyBridgeTests : GameTest
     static void Stay(string tag, float seconds)
     {
         var zone = GameObject.FindWithTag(tag) ? GameObject.FindWithTag(tag).GetComponent<Collider>() : Zone(tag);
-        // As physics would, stays come only from an active trigger.
-        for (float t = 0; t <= seconds; t += 0.1f)
-        {
-            if (zone.gameObject.activeSelf) Scenes.gamePoint.gameObject.SendMessage("OnTriggerStay", zone);
-            Application.RunFrame(0.1f);
-        }
+        Scenes.Stay(Scenes.gamePoint.gameObject, zone, seconds);
     }
 
     [Fact]
