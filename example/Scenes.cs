@@ -1,4 +1,4 @@
-// The host's part of the two scenes that the scripts load by name: what Unity's scene files and build
+// The host's part of the scenes that the scripts load by name: what Unity's scene files and build
 // settings would hold. The references that the scripts share point at the same object; every other
 // inspector reference to an object or an engine component is a blank placeholder (the art is missing): an
 // inactive object, or a component on an object of its own, a canvas disabled until a script shows it.
@@ -30,6 +30,8 @@ public static class Scenes
     {
         Application.RegisterScene("playscreen", PlayScreenScene);
         Application.RegisterScene("armybridge", ArmyBridgeScene);
+        // The loading screen on the way back to the menu (PauseSetting.MainMenu): no objects, on to the menu.
+        Application.RegisterScene("loading", () => Application.LoadLevel("playscreen"));
     }
 
     /// <summary>Runs frames of a tenth of a second for that long.</summary>

@@ -250,7 +250,8 @@ public class ArmyBridgeTests : GameTest
         LoadLevel(1);
         Scenes.pauseSetting.MainMenu();
         Assert.Equal(1, PlayerPrefs.GetInt("DestroyBackground"));
-        Application.RunFrame(0.1f);
-        Assert.Equal(-1, Application.loadedLevel);
+        Run(0.3f);
+        Assert.Equal(0, Application.loadedLevel);
+        Assert.True(Scenes.playScreen.StartCanvas.enabled);
     }
 }
