@@ -21,6 +21,8 @@ public class TargetAimer : MonoBehaviour {
 
 
 	void LateUpdate () {
+	// Each candidate turns the arrow from where the frame began, so the last one, the nearest, decides.
+	Quaternion start = transform.rotation;
 	// CubeArrow is switched on whenever some tag matches. Nothing in this method switches it off.
 	if( GameObject.FindWithTag("aim") != null ) {
 			CubeArrow.SetActive (true);
@@ -45,9 +47,7 @@ public class TargetAimer : MonoBehaviour {
 				// The smoothing factor is 4 × deltaTime. At 60 fps that covers about 0.067 of the
 				// remaining angle each frame.
 				Quaternion targetRotation = Quaternion.LookRotation(targetDir);
-				// The rotation is applied each time a nearer candidate is found, so farther
-				// objects seen earlier in the loop also nudge the rotation in that frame.
-				transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, Time.deltaTime * 4.0f);
+				transform.rotation = Quaternion.Slerp(start, targetRotation, Time.deltaTime * 4.0f);
 			} 
 		}
 	}else if (GameObject.FindWithTag ("aim1") != null) {
@@ -66,7 +66,7 @@ public class TargetAimer : MonoBehaviour {
 				Vector3 targetDir = go.transform.position - transform.position;
 				targetDir.y = 0.0f;
 				Quaternion targetRotation = Quaternion.LookRotation(targetDir);
-				transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, Time.deltaTime * 4.0f);
+				transform.rotation = Quaternion.Slerp(start, targetRotation, Time.deltaTime * 4.0f);
 			} 
 		}
 
@@ -86,7 +86,7 @@ public class TargetAimer : MonoBehaviour {
 				Vector3 targetDir = go.transform.position - transform.position;
 				targetDir.y = 0.0f;
 				Quaternion targetRotation = Quaternion.LookRotation(targetDir);
-				transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, Time.deltaTime * 4.0f);
+				transform.rotation = Quaternion.Slerp(start, targetRotation, Time.deltaTime * 4.0f);
 			} 
 		}
 

@@ -15,8 +15,8 @@ public class VehicleTests : GameTest
     public void ArrowTurnsTowardTheNearestTargetOfTheFirstTagPresent()
     {
         var arrow = Make<TargetAimer>();
-        Target("aim", 10, 0);
         Target("aim", 0, -30);
+        Target("aim", 10, 0);
         Target("lvl11", -10, 0);
         Run(5);
         Assert.True(arrow.CubeArrow.activeSelf);
