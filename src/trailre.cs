@@ -1,15 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// Sits on a trail object. trailVectorPosition follows the object's position every frame, and
-/// followsc puts its cube there.
+/// Sits on a trail object. trailVectorPosition is the object's current position, and followsc puts
+/// its cube there.
 /// </summary>
 public class trailre : MonoBehaviour
 {
-    public Vector3 trailVectorPosition;
-
-    void Update()
-    {
-        trailVectorPosition = transform.position;
-    }
+    public Vector3 trailVectorPosition { get { return transform.position; } }
 }

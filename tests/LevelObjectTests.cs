@@ -173,8 +173,8 @@ public class LevelObjectTests : GameTest
     [Fact]
     public void CubeStandsAtTheTrailsPositionEachFrame()
     {
-        var trail = new GameObject("trail").AddComponent<trailre>();
         var follow = Make<followsc>();
+        var trail = new GameObject("trail").AddComponent<trailre>();
         follow.trail = trail;
         trail.transform.position = new Vector3(1, 2, 3);
         Application.RunFrame(0.1f);
