@@ -32,11 +32,9 @@ public class Bus_Selection : MonoBehaviour {
 		playscreen.enabled = true;
 		if (PlayerPrefs.GetInt ("SoundOnOff") == 0) {
 			button.Play ();
-			// Nested in the sound check, so with SoundOnOff nonzero the banner is not shown again
-			// on return.
-			if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
+		}
+		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
 			admob.Admob.Instance ().showNativeBannerRelative (new AdSize (280, 250), admob.AdPosition.BOTTOM_RIGHT, 0, "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", "Native3");
-			}
 		}
 		
 
@@ -44,9 +42,8 @@ public class Bus_Selection : MonoBehaviour {
 	public void BusSelect(){
 		if (PlayerPrefs.GetInt ("SoundOnOff") == 0) {
 			button.Play ();
-			// Runs only when SoundOnOff is 0.
-			admob.Admob.Instance ().removeNativeBanner ("Native2");
 		}
+		admob.Admob.Instance ().removeNativeBanner ("Native3");
 		LevelCanvas.enabled = true;
 	}
 }

@@ -103,13 +103,17 @@ public class MenuTests : GameTest
     [Fact]
     public void BusSelectOpensTheLevelCanvasAndBackReturns()
     {
+        PlayerPrefs.SetInt("SoundOnOff", 1);
         Load("playscreen");
+        var banners = admob.Admob.Instance().banners;
         Scenes.playScreen.play();
         Scenes.busSelection.BusSelect();
         Assert.True(Scenes.playScreen.LevelCanvas.enabled);
+        Assert.DoesNotContain("Native3", banners);
         Scenes.busSelection.back();
         Assert.False(Scenes.playScreen.LevelCanvas.enabled);
         Assert.True(Scenes.busSelection.playscreen.enabled);
+        Assert.Contains("Native3", banners);
     }
 
     [Fact]
