@@ -30,6 +30,14 @@ public class AnimatedText : MonoBehaviour
                 CharterIndex++;
                 continue;
             }
+            // The whole string is shown: the next one types out, and after the last the text clears.
+            stringIndex++;
+            CharterIndex = 0;
+            if (stringIndex == MissionStateMent.Length)
+            {
+                StartCoroutine("ClearingScreen");
+                yield break;
+            }
         }
     }
 

@@ -157,5 +157,10 @@ public class VehicleTests : GameTest
         Application.RunFrame(0.03f);
         Application.RunFrame(0.03f);
         Assert.Equal("Go!", text.TextArea.text);
+        for (int i = 0; i < 4; i++) Application.RunFrame(0.03f);
+        Assert.Equal("Up", text.TextArea.text);
+        Application.RunFrame(0.03f);
+        Application.RunFrame(5);
+        Assert.False(text.gameObject.activeSelf);
     }
 }
