@@ -1151,7 +1151,7 @@ public class GamePoint : MonoBehaviour
         Debug.Log(TimerBool);
     }
     /// <summary>
-    /// Resumes play after the end screen. It restores normal time scale, hides the canvas and sets
+    /// Resumes play after the end screen. It restores time scale and volume, hides the canvas and sets
     /// a new level-specific time: 151 shows "02:31", 211 shows "03:31" and 271 shows "04:31".
     /// Levels outside 1 to 20 keep the current timer value. The Ads flag stays true, so no further
     /// interstitial appears in this scene.
@@ -1159,6 +1159,7 @@ public class GamePoint : MonoBehaviour
     public void reward12()
     {
         Time.timeScale = 1;
+        AudioListener.volume = 1;
         EndCanvas.enabled = false;
 
         if (PlayerPrefs.GetInt("LevelNumber") == 1)

@@ -77,6 +77,7 @@ public class ArmyBridgeTests : GameTest
         Assert.Equal(0, AudioListener.volume);
         Scenes.gamePoint.reward12();
         Assert.False(Scenes.gamePoint.EndCanvas.enabled);
+        Assert.Equal(1, AudioListener.volume);
         Application.RunFrame(1);
         Assert.Equal("03:30", Scenes.gamePoint.timing.text);
     }
