@@ -20,9 +20,8 @@ public class PauseSetting : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// GetKey is true on every frame the key is held, so this block repeats each frame until
-		// release, not once per press.
-		if(Input.GetKey(KeyCode.Escape))
+		// GetKeyDown is true only in the frame the key goes down, so this block runs once per press.
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			// Set near zero rather than 0. NoBtn, Resume and the scene-leaving buttons set it back
 			// to 1.

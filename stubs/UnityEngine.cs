@@ -233,6 +233,7 @@ namespace UnityEngine
                 if (c.owner.gameObject.activeInHierarchy) Step(c.owner, c.routine);
             }
             Each("LateUpdate");
+            Input.pressed.Clear();
             if (pending != null) Load();
             return !quit;
         }
@@ -301,14 +302,18 @@ namespace UnityEngine
     public static class Input
     {
         static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
 
         public static bool GetKey(KeyCode key) { return held.Contains(key); }
+
+        /// <summary>True in the first frame after the key went down only.</summary>
+        public static bool GetKeyDown(KeyCode key) { return pressed.Contains(key); }
 
         /// <summary>Stand-in only, not in Unity: holds the key down (true) or releases it (false).</summary>
         public static void SetKey(KeyCode key, bool down)
         {
-            if (down) held.Add(key);
-            else held.Remove(key);
+            if (down && held.Add(key)) pressed.Add(key);
+            else if (!down) held.Remove(key);
         }
     }
 

@@ -222,8 +222,9 @@ public class ArmyBridgeTests : GameTest
         Assert.Equal(1, Time.timeScale);
         Assert.Equal(1, AudioListener.volume);
         Input.SetKey(KeyCode.Escape, true);
-        Application.RunFrame(0.1f);
+        var printed = Printed(() => Run(0.3f));
         Input.SetKey(KeyCode.Escape, false);
+        Assert.Equal(2, printed.Split("startapp: ad shown").Length);
         Assert.True(pause.QuitCanvas.enabled);
         Assert.Equal(0.0000001f, Time.timeScale);
         pause.NoBtn();
