@@ -28,8 +28,8 @@ public class PedestrianController : MonoBehaviour
 
     void UpdateSpeed(out float carSpeed)
     {
-        // Reports the world-space Z velocity, not the speed along the character's facing.
-        carSpeed = body.velocity.z;
+        // Reports the speed along the character's facing.
+        carSpeed = Vector3.Dot(body.velocity, transform.forward);
  
     }
 

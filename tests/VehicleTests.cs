@@ -115,14 +115,15 @@ public class VehicleTests : GameTest
         var animator = walker.AddComponent<Animator>();
         var ai = walker.AddComponent<TSTrafficAI>();
         walker.AddComponent<PedestrianController>();
-        body.velocity = new Vector3(0, 0, 1.5f);
+        walker.transform.rotation = Quaternion.Euler(0, 90, 0);
+        body.velocity = new Vector3(1.5f, 0, 0);
         ai.throttle = 0.8f;
         ai.brake = 0.3f;
         ai.steering = 0.5f;
         Application.RunFrame(0.02f);
         Assert.Equal(0.5f, animator.GetFloat("Speed"), 3);
         Assert.Equal(22.5f, animator.GetFloat("Direction"), 3);
-        Assert.Equal(1.5f, ai.speed);
+        Assert.Equal(1.5f, ai.speed, 3);
         Assert.Equal(RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY | RigidbodyConstraints.FreezeRotationZ, body.constraints);
     }
 
@@ -146,7 +147,7 @@ public class VehicleTests : GameTest
     public void MissionStatementTypesOutOneLetterEveryThreeHundredthsOfASecond()
     {
         var text = Make<AnimatedText>();
-        text.MissionStateMent = new[] { "Go!" };
+        text.MissionStateMent = new[] { "Go!", "Up" };
         Application.RunFrame(0.03f);
         Assert.Null(text.TextArea.text);
         Application.RunFrame(0.03f);
