@@ -172,6 +172,7 @@ public class GamePoint : MonoBehaviour
         if (TimerBool==true)
         {
             timeincr += Time.deltaTime;
+            mainSlider.value = timeincr;
             slider.SetActive(true);
         }
 
