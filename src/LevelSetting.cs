@@ -316,7 +316,7 @@ void Update(){
     mode.sprite = onemode;
     LapImage.sprite = laps;
     lapknocktime.text = "1";
-    racernum.text = "6";
+    racernum.text = "1";
     maps.sprite = Map1Sprite;
     Descr.text = "One Versus One is exactly the same as Classic, except that the player faces off against just one racer using a different car. Try to cross the finish line first.";
   }
@@ -336,7 +336,7 @@ void Update(){
     mode.sprite = onemode;
     LapImage.sprite = laps;
     lapknocktime.text = "1";
-    racernum.text = "6";
+    racernum.text = "1";
     maps.sprite = Map2Sprite;
     Descr.text = "One Versus One is exactly the same as Classic, except that the player faces off against just one racer using a different car. Try to cross the finish line first.";
   }
@@ -357,7 +357,7 @@ void Update(){
     mode.sprite = onemode;
     LapImage.sprite = laps;
     lapknocktime.text = "1";
-    racernum.text = "6";
+    racernum.text = "1";
     maps.sprite = Map3Sprite;
     Descr.text = "One Versus One is exactly the same as Classic, except that the player faces off against just one racer using a different car. Try to cross the finish line first.";
   }
