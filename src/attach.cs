@@ -65,6 +65,7 @@ public class attach : MonoBehaviour
         part11.gameObject.SetActive(false);
         part111.gameObject.SetActive(false);
         part1.SetActive(true);
+        testButton.SetActive(false);
         gameObject.SetActive(false);
         colliderToggle.colll();
 
