@@ -312,8 +312,8 @@ namespace UnityEngine
         /// <summary>Stand-in only, not in Unity: holds the key down (true) or releases it (false).</summary>
         public static void SetKey(KeyCode key, bool down)
         {
-            if (down && held.Add(key)) pressed.Add(key);
-            else if (!down) held.Remove(key);
+            if (!down) held.Remove(key);
+            else if (held.Add(key)) pressed.Add(key);
         }
     }
 
