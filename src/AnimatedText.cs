@@ -9,7 +9,7 @@ public class AnimatedText : MonoBehaviour
     public String[] MissionStateMent;
 
     private int stringIndex;
-    private int CharterIndex;
+    private int CharacterIndex;
 
     void Start()
     {
@@ -24,15 +24,15 @@ public class AnimatedText : MonoBehaviour
             yield return new WaitForSeconds(0.03f);
             // Uses <= so the final pass shows the whole string, because Substring(0, Length) is
             // valid.
-            if (CharterIndex <= MissionStateMent[stringIndex].Length)
+            if (CharacterIndex <= MissionStateMent[stringIndex].Length)
             {
-                TextArea.text = MissionStateMent[stringIndex].Substring(0, CharterIndex);
-                CharterIndex++;
+                TextArea.text = MissionStateMent[stringIndex].Substring(0, CharacterIndex);
+                CharacterIndex++;
                 continue;
             }
             // The whole string is shown: the next one types out, and after the last the text clears.
             stringIndex++;
-            CharterIndex = 0;
+            CharacterIndex = 0;
             if (stringIndex == MissionStateMent.Length)
             {
                 StartCoroutine("ClearingScreen");

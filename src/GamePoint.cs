@@ -17,7 +17,7 @@ public class GamePoint : MonoBehaviour
     float timer;
     int minutes, seconds;
 
-    bool shaomao;
+    bool rendererHidden;
     public bool TimerBool;
     public float timeincr;
 
@@ -472,19 +472,19 @@ public class GamePoint : MonoBehaviour
     }
 
     /// <summary>
-    /// Each call flips the renderer's visibility; shaomao is true while it is hidden.
+    /// Each call flips the renderer's visibility; rendererHidden is true while it is hidden.
     /// </summary>
     void showGogo()
     {
-        if (shaomao == false)
+        if (rendererHidden == false)
         {
             rendering.enabled = false;
-            shaomao = true;
+            rendererHidden = true;
         }
         else
         {
             rendering.enabled = true;
-            shaomao = false;
+            rendererHidden = false;
         }
     }
 

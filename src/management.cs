@@ -18,9 +18,9 @@ public class management : MonoBehaviour {
 		gameObject.GetComponent<Rigidbody> ().velocity = transform.forward * 50f;
 		// Each call schedules its own 5-second hide, so a second boost within 5 seconds is hidden
 		// by the first call's timer.
-		Invoke ("func", 5f);
+		Invoke ("HideBoost", 5f);
 	}
-	void func () {
+	void HideBoost () {
 		BoostShow.SetActive (false);
 	}
 }
