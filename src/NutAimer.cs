@@ -17,14 +17,12 @@ public class NutAimer : MonoBehaviour {
 		if( GameObject.FindWithTag("nut") != null ) {
 			GameObject[] gos;
 			gos = GameObject.FindGameObjectsWithTag("nut"); 
-			GameObject closest; 
 			float distance = Mathf.Infinity; 
 			Vector3 position = transform.position; 
 			foreach (GameObject go in gos) { 
 				Vector3 diff = go.transform.position - position; 
 				float curDistance = diff.sqrMagnitude; 
 				if (curDistance < distance) { 
-					closest = go; 
 					distance = curDistance;
 					// LookAt runs on every nearer candidate, but the one it runs on last is the
 					// nearest, so the final facing is toward the nearest nut.

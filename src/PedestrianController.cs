@@ -21,7 +21,7 @@ public class PedestrianController : MonoBehaviour
         animator = GetComponent<Animator>();
         locomotion = new Locomotion(animator);
         // Needs TSTrafficAI on the same object, otherwise this line throws.
-        TSTrafficAI tsAI= GetComponent<TSTrafficAI>() as TSTrafficAI;
+        TSTrafficAI tsAI= GetComponent<TSTrafficAI>();
         tsAI.OnUpdateAI = OnAIUpdate;
         tsAI.UpdateCarSpeed = UpdateSpeed;
     }
@@ -37,7 +37,7 @@ public class PedestrianController : MonoBehaviour
     {
         // Brake subtracts from throttle and the result is clamped to 0..1. Throttle 0.8 with brake
         // 0.3 gives 0.5, and brake above throttle gives 0.
-        speed = (Mathf.Clamp01(throttle - brake));
+        speed = Mathf.Clamp01(throttle - brake);
         direction = steering;
     }
 

@@ -28,7 +28,6 @@ public class TargetAimer : MonoBehaviour {
 			CubeArrow.SetActive (true);
 		GameObject[] gos;
 		gos = GameObject.FindGameObjectsWithTag("aim"); 
-		GameObject closest; 
 		float distance = Mathf.Infinity; 
 		Vector3 position = transform.position; 
 		foreach (GameObject go in gos) { 
@@ -37,7 +36,6 @@ public class TargetAimer : MonoBehaviour {
 			// root.
 			float curDistance = diff.sqrMagnitude; 
 			if (curDistance < distance) { 
-				closest = go; 
 				distance = curDistance;
 				Vector3 targetDir = go.transform.position - transform.position;
 				// Zeroing y keeps the arrow level, turning it only around the vertical axis. If
@@ -54,14 +52,12 @@ public class TargetAimer : MonoBehaviour {
 			CubeArrow.SetActive (true);
 		GameObject[] gos;
 		gos = GameObject.FindGameObjectsWithTag ("aim1"); 
-		GameObject closest; 
 		float distance = Mathf.Infinity; 
 		Vector3 position = transform.position; 
 		foreach (GameObject go in gos) { 
 			Vector3 diff = go.transform.position - position; 
 			float curDistance = diff.sqrMagnitude; 
 			if (curDistance < distance) { 
-				closest = go; 
 				distance = curDistance;
 				Vector3 targetDir = go.transform.position - transform.position;
 				targetDir.y = 0.0f;
@@ -74,14 +70,12 @@ public class TargetAimer : MonoBehaviour {
 			CubeArrow.SetActive (true);
 		GameObject[] gos;
 		gos = GameObject.FindGameObjectsWithTag ("aim2"); 
-		GameObject closest; 
 		float distance = Mathf.Infinity; 
 		Vector3 position = transform.position; 
 		foreach (GameObject go in gos) { 
 			Vector3 diff = go.transform.position - position; 
 			float curDistance = diff.sqrMagnitude; 
 			if (curDistance < distance) { 
-				closest = go; 
 				distance = curDistance;
 				Vector3 targetDir = go.transform.position - transform.position;
 				targetDir.y = 0.0f;
@@ -94,14 +88,12 @@ public class TargetAimer : MonoBehaviour {
 			CubeArrow.SetActive (true);
 		GameObject[] gos;
 		gos = GameObject.FindGameObjectsWithTag ("lvl11"); 
-		GameObject closest; 
 		float distance = Mathf.Infinity; 
 		Vector3 position = transform.position; 
 		foreach (GameObject go in gos) { 
 			Vector3 diff = go.transform.position - position; 
 			float curDistance = diff.sqrMagnitude; 
 			if (curDistance < distance) { 
-				closest = go; 
 				distance = curDistance;
 				// Unlike the aim tags, the lvl tags snap the arrow with LookAt and include pitch
 				// toward the target's height.
@@ -114,14 +106,12 @@ public class TargetAimer : MonoBehaviour {
 			CubeArrow.SetActive (true);
 		GameObject[] gos;
 		gos = GameObject.FindGameObjectsWithTag ("lvl12"); 
-		GameObject closest; 
 		float distance = Mathf.Infinity; 
 		Vector3 position = transform.position; 
 		foreach (GameObject go in gos) { 
 			Vector3 diff = go.transform.position - position; 
 			float curDistance = diff.sqrMagnitude; 
 			if (curDistance < distance) { 
-				closest = go; 
 				distance = curDistance;
 				transform.LookAt (go.transform);
 			} 
@@ -130,14 +120,12 @@ public class TargetAimer : MonoBehaviour {
 			CubeArrow.SetActive (true);
 		GameObject[] gos;
 		gos = GameObject.FindGameObjectsWithTag ("lvl13"); 
-		GameObject closest; 
 		float distance = Mathf.Infinity; 
 		Vector3 position = transform.position; 
 		foreach (GameObject go in gos) { 
 			Vector3 diff = go.transform.position - position; 
 			float curDistance = diff.sqrMagnitude; 
 			if (curDistance < distance) { 
-				closest = go; 
 				distance = curDistance;
 				transform.LookAt (go.transform);
 			} 
@@ -146,14 +134,12 @@ public class TargetAimer : MonoBehaviour {
 			CubeArrow.SetActive (true);
 		GameObject[] gos;
 		gos = GameObject.FindGameObjectsWithTag ("lvl14"); 
-		GameObject closest; 
 		float distance = Mathf.Infinity; 
 		Vector3 position = transform.position; 
 		foreach (GameObject go in gos) { 
 			Vector3 diff = go.transform.position - position; 
 			float curDistance = diff.sqrMagnitude; 
 			if (curDistance < distance) { 
-				closest = go; 
 				distance = curDistance;
 				transform.LookAt (go.transform);
 			} 
@@ -162,14 +148,12 @@ public class TargetAimer : MonoBehaviour {
 			CubeArrow.SetActive (true);
 		GameObject[] gos;
 		gos = GameObject.FindGameObjectsWithTag ("lvl15"); 
-		GameObject closest; 
 		float distance = Mathf.Infinity; 
 		Vector3 position = transform.position; 
 		foreach (GameObject go in gos) { 
 			Vector3 diff = go.transform.position - position; 
 			float curDistance = diff.sqrMagnitude; 
 			if (curDistance < distance) { 
-				closest = go; 
 				distance = curDistance;
 				transform.LookAt (go.transform);
 			} 

@@ -62,8 +62,8 @@ public class attach : MonoBehaviour
     /// </summary>
     public void hartub12()
     {
-        part11.gameObject.SetActive(false);
-        part111.gameObject.SetActive(false);
+        part11.SetActive(false);
+        part111.SetActive(false);
         part1.SetActive(true);
         testButton.SetActive(false);
         gameObject.SetActive(false);

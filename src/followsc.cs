@@ -14,6 +14,6 @@ public class followsc : MonoBehaviour
     void Update()
     {
         // Snaps cube to the trail position every frame with no smoothing.
-        cube.position = new Vector3(trail.trailVectorPosition.x, trail.trailVectorPosition.y, trail.trailVectorPosition.z);
+        cube.position = trail.trailVectorPosition;
     }
 }
