@@ -9,9 +9,6 @@ public class TargetAimer : MonoBehaviour {
 
 	public GameObject CubeArrow;
 
-	public TargetAimer(){
-	}
-
 
 
 	void cubeoff (){

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class crashed : MonoBehaviour {
 
-	public crashed(){
-	}
-
 	void Start () {
 	
 	}

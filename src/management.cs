@@ -6,9 +6,6 @@ public class management : MonoBehaviour {
 
 	public GameObject BoostShow;
 
-	public management(){
-	}
-
 	/// <summary>
 	/// Overwrites the current velocity rather than adding to it. The body moves at 50 units per
 	/// second along its forward axis, whatever speed it had before.

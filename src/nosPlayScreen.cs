@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class nosPlayScreen : MonoBehaviour {
 
-	public nosPlayScreen(){
-	}
-
 	void Start () {
 	
 	}

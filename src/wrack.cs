@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class wrack : MonoBehaviour {
 
-	public wrack(){
-	}
-
 	void Start () {
 	
 	}
